@@ -1,0 +1,10 @@
+namespace Microformats.Enums
+{
+    /// <summary>
+    /// XMPP services; Jabber is the only value.
+    /// </summary>
+    public enum XMPPType
+    {
+        Jabber
+    }
+}
