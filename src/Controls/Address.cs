@@ -20,6 +20,7 @@ namespace Microformats.Controls
         public Address()
         {
             ClassName = "adr";
+            AddressContainerCollection = new Collection<AddressContainer>();
         }
 
         #endregion

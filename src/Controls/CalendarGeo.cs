@@ -15,6 +15,7 @@ namespace Microformats.Controls
         public CalendarGeo()
         {
             ClassName = "geo";
+            Coordinates = new Collection<Coordinate>();
         }
         #endregion
 

@@ -40,6 +40,7 @@ namespace Microformats.Controls
         public Name()
         {
             ClassName = "n";
+            NamePropertyCollection = new NamePropertyCollection();
         }
 
         #endregion

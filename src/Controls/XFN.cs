@@ -60,4 +60,13 @@ namespace Microformats.Controls
         [Category("XFN"), DefaultValue(""), Localizable(true), Bindable(true)]
         public Professional Professional { get; set; }
     }
+
+    /// <summary>
+    /// Wraps one Romantic value so that several can be listed through the collection editor.
+    /// </summary>
+    public class RomanticCollection
+    {
+        [Category("XFN"), DefaultValue(""), Localizable(true), Bindable(true)]
+        public Romantic Romantic { get; set; }
+    }
 }

@@ -41,8 +41,8 @@ namespace Microformats.Controls {
             if (this.XFN.Identity) {
                 attributes.Add("me");
             }
-            // NoFriendShip adds nothing; any other unlisted value adds "none".
-            if (this.XFN.FriendShip != FriendShip.NoFriendShip) {
+            // None adds nothing; any other unlisted value adds "none".
+            if (this.XFN.FriendShip != FriendShip.None) {
                 switch (this.XFN.FriendShip) {
                     case FriendShip.Acquaintance:
                         attributes.Add("acquaintance");
@@ -77,7 +77,7 @@ namespace Microformats.Controls {
                     }
                 }
             }
-            if (this.XFN.Geographical != Geographical.NotGeographical) {
+            if (this.XFN.Geographical != Geographical.None) {
                 switch (this.XFN.Geographical) {
                     case Geographical.CoResident:
                         attributes.Add("co-resident");
@@ -90,7 +90,7 @@ namespace Microformats.Controls {
                         break;
                 }
             }
-            if (this.XFN.Family != Family.NotFamily) {
+            if (this.XFN.Family != Family.None) {
                 switch (this.XFN.Family) {
                     case Family.Child:
                         attributes.Add("child");

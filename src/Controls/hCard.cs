@@ -178,9 +178,13 @@ namespace Microformats.Controls
         private void RenderCompany(ref HtmlTextWriter writer, CompanyCollection collection)
         {
             // Company class names are built the same way as names: fn and url prefixes accumulate
-            // on the object.
+            // on the object. With List set, the companies are wrapped in a ul and each in an li.
+            if (collection.List)
+                writer.RenderBeginTag(HtmlTextWriterTag.Ul);
             foreach (Company c in collection.Companies)
             {
+                if (collection.List)
+                    writer.RenderBeginTag(HtmlTextWriterTag.Li);
                 writer.WriteLine();
                 if (!(String.IsNullOrEmpty(c.Url)))
                 {
@@ -230,8 +234,12 @@ namespace Microformats.Controls
                 // Addresses render inside the company wrapper, after any link has closed.
                 RenderAddress(ref writer, c.AddressCollection);
                 writer.RenderEndTag();
+                if (collection.List)
+                    writer.RenderEndTag();
                 writer.WriteLine();
             }
+            if (collection.List)
+                writer.RenderEndTag();
         }
 
         /// <summary>
