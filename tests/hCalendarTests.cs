@@ -12,7 +12,7 @@ namespace Microformats.Tests
         {
             var dates = new DateCollection();
             dates.Dates.Add(new StartDate { DateTime = new DateTime(2009, 3, 5, 14, 30, 0) });
-            dates.Dates.Add(new EndDate { DateTime = new DateTime(2009, 3, 6, 16, 0, 0), Format = "{0:MMM d}" });
+            dates.Dates.Add(new EndDate { DateTime = new DateTime(2009, 3, 6, 16, 0, 0, DateTimeKind.Utc), Format = "{0:MMM d}" });
             var geo = new CalendarGeo();
             geo.Coordinates.Add(new Latitude { Text = "51.5" });
             var calendar = new hCalendar();
@@ -27,7 +27,7 @@ namespace Microformats.Tests
                 + "<div class=\"description\">The first run</div><div class=\"location\">London</div>"
                 + "<a class=\"url\" href=\"http://example.com/launch\">http://example.com/launch</a>"
                 + "<div class=\"geo\"><div class=\"latitude\">51.5</div></div>"
-                + "<abbr class=\"dtstart\" title=\"2009-03-05T14:30:00Z\">3/5/2009</abbr> - "
+                + "<abbr class=\"dtstart\" title=\"2009-03-05T19:30:00Z\">3/5/2009</abbr> - "
                 + "<abbr class=\"dtend\" title=\"2009-03-06T16:00:00Z\">Mar 6</abbr></div>", Html.Of(calendar));
         }
 

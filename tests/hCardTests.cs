@@ -119,9 +119,14 @@ namespace Microformats.Tests
             var untyped = new Address();
             untyped.AddressContainerCollection.Add(new AddressContainer());
             untyped.AddressContainerCollection[0].AddressPropertyCollection.Add(Part(AddressElement.Region, "Ohio"));
+            var foreign = new Address { StateCode = true, CountryCode = true };
+            foreign.AddressContainerCollection.Add(new AddressContainer());
+            foreign.AddressContainerCollection[0].AddressPropertyCollection.Add(Part(AddressElement.Region, "Ontario"));
+            foreign.AddressContainerCollection[0].AddressPropertyCollection.Add(Part(AddressElement.CountryName, "Kanada"));
             var addresses = new CardAddresses();
             addresses.Addresses.Add(home);
             addresses.Addresses.Add(untyped);
+            addresses.Addresses.Add(foreign);
 
             var html = RenderCard(addresses);
 
@@ -130,6 +135,8 @@ namespace Microformats.Tests
                 + "<div class=\"locality\">Austin</div><abbr title=\"texas\" class=\"region\">TX</abbr>"
                 + "<div class=\"postal-code\">78701</div><abbr title=\"Canada\" class=\"country-name\">CA</abbr></p></div>", html);
             Assert.Contains("<div class=\"adr\"><div class=\"region\">Ohio</div></div>", html);
+            Assert.Contains("<div class=\"adr\"><abbr title=\"Ontario\" class=\"region\">Ontario</abbr>"
+                + "<abbr title=\"Kanada\" class=\"country-name\">Kanada</abbr></div>", html);
         }
 
         [Fact]

@@ -118,7 +118,8 @@ namespace Microformats.Controls
                         case AddressElement.Region:
                             // With StateCode set, the full name moves to the title and the text
                             // becomes the uppercase key of the match. For example, a value of
-                            // "Ohio" with key "oh" shows "OH". Matching ignores case.
+                            // "Ohio" with key "oh" shows "OH". Matching ignores case; a value with
+                            // no match is shown as given.
                             if (StateCode)
                             {
                                 // Unknown makes the element render as abbr, which suits a code
@@ -127,7 +128,7 @@ namespace Microformats.Controls
                                 writer.AddAttribute(HtmlTextWriterAttribute.Title, info.Value);
                                 var states = Utility.GetStates();
                                 var state = states.Where(q => q.Value.ToLower(CultureInfo.InvariantCulture) == info.Value.ToLower(CultureInfo.InvariantCulture)).FirstOrDefault();
-                                textValue = state.Key.ToUpper(CultureInfo.InvariantCulture);
+                                textValue = state.Key != null ? state.Key.ToUpper(CultureInfo.InvariantCulture) : info.Value;
                             }
                             writer.AddAttribute(HtmlTextWriterAttribute.Class, "region");
                             break;
@@ -139,14 +140,14 @@ namespace Microformats.Controls
                             break;
                         case AddressElement.CountryName:
                             // Country works like state: the full name goes in the title and the
-                            // uppercase matching key becomes the text.
+                            // uppercase matching key becomes the text, or the value when none matches.
                             if (CountryCode)
                             {
                                 tag = HtmlTextWriterTag.Unknown;
                                 writer.AddAttribute(HtmlTextWriterAttribute.Title, info.Value);
                                 var countries = Utility.GetCountries();
                                 var country = countries.Where(q => q.Value.ToLower(CultureInfo.InvariantCulture) == info.Value.ToLower(CultureInfo.InvariantCulture)).FirstOrDefault();
-                                textValue = country.Key.ToUpper(CultureInfo.InvariantCulture);
+                                textValue = country.Key != null ? country.Key.ToUpper(CultureInfo.InvariantCulture) : info.Value;
                             }
                             writer.AddAttribute(HtmlTextWriterAttribute.Class, "country-name");
                             break;

@@ -38,11 +38,11 @@ namespace Microformats.Controls
     /// </summary>
     public string FormattedDateTime
     {
-        // Writes the value as stored and adds no time-zone conversion. For example, 5 Mar 2009
-        // 14:30:00 gives "2009-03-05T14:30:00Z".
+        // Converts the value to UTC first; a value of Kind Utc is written as stored. For example,
+        // 5 Mar 2009 14:30:00 UTC gives "2009-03-05T14:30:00Z".
         get
         {
-            return DateTime.ToString("yyyy-MM-ddTHH:mm:ssZ");
+            return DateTime.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ");
         }
     }
     }

@@ -100,60 +100,60 @@ namespace Microformats.Controls
         /// <param name="collection"></param>
         private void RenderName(ref HtmlTextWriter writer, NameCollection collection)
         {
-            // Class names are prefixed on the Name object itself, so rendering the same object
-            // again adds the prefixes again. For example, "n" becomes "fn n" and then "url fn n".
+            // Class names are prefixed on a copy, so the Name object keeps its own class. For
+            // example, "n" is written as "url fn n" for a preferred name with a URL.
             foreach (Name n in collection.Names)
             {
+                var className = n.ClassName;
                 if (n.PreferredName)
-                    n.ClassName = string.Format("fn {0}", n.ClassName); //tack on the "fn" classname here  IA2:6.6. Common Accessibility Pitfalls
+                    className = string.Format("fn {0}", className); //tack on the "fn" classname here  IA2:6.6. Common Accessibility Pitfalls
                 if (!(String.IsNullOrEmpty(n.Url)))
                 {
                     // Here the wrapper opens before any attributes are added, so the class and
                     // href are written on the inner anchor.
                     writer.RenderBeginTag(n.HtmlTag);
-                    n.ClassName = string.Format("url {0}", n.ClassName);
-                    writer.AddAttribute(HtmlTextWriterAttribute.Class, n.ClassName);
+                    className = string.Format("url {0}", className);
+                    writer.AddAttribute(HtmlTextWriterAttribute.Class, className);
                     writer.AddAttribute(HtmlTextWriterAttribute.Href, n.Url);
                     writer.RenderBeginTag(HtmlTextWriterTag.A);
                 }
                 else
                 {
-                    writer.AddAttribute(HtmlTextWriterAttribute.Class, n.ClassName);
+                    writer.AddAttribute(HtmlTextWriterAttribute.Class, className);
                     writer.RenderBeginTag(n.HtmlTag);
                 }
                 writer.WriteLine();
 
                 writer.Indent++;
-                // ClassName is overwritten for each part, so it ends up as the last part's class,
-                // not the name's own class.
+                // The copy is reused for each part's class; the name's own class is left as it is.
                 foreach (NameProperty prop in n.NamePropertyCollection)
                 {
                     // A type that is not listed leaves the class empty, or just " sort-string".
-                    n.ClassName = string.Empty;
+                    className = string.Empty;
                     switch (prop.Type)
                     {
                         case Enums.NameTypes.HonorificPrefix:
-                            n.ClassName = "honorific-prefix";
+                            className = "honorific-prefix";
                             break;
                         case Enums.NameTypes.GivenName:
-                            n.ClassName = "given-name";
+                            className = "given-name";
                             break;
                         case Enums.NameTypes.AdditionalName:
-                            n.ClassName = "additional-name";
+                            className = "additional-name";
                             break;
                         case Enums.NameTypes.FamilyName:
-                            n.ClassName = "family-name";
+                            className = "family-name";
                             break;
                         case Enums.NameTypes.HonorificSuffix:
-                            n.ClassName = "honorific-suffix";
+                            className = "honorific-suffix";
                             break;
                     }
 
                     if (prop.SortString)
                     {
-                        n.ClassName = string.Format("{0} sort-string", n.ClassName);
+                        className = string.Format("{0} sort-string", className);
                     }
-                    writer.AddAttribute(HtmlTextWriterAttribute.Class, n.ClassName);
+                    writer.AddAttribute(HtmlTextWriterAttribute.Class, className);
                     writer.RenderBeginTag(HtmlTextWriterTag.Span);
                     writer.Write(prop.Value);
                     writer.RenderEndTag();
@@ -177,12 +177,13 @@ namespace Microformats.Controls
         /// <param name="collection">the collection of Company cards</param>
         private void RenderCompany(ref HtmlTextWriter writer, CompanyCollection collection)
         {
-            // Company class names are built the same way as names: fn and url prefixes accumulate
-            // on the object. With List set, the companies are wrapped in a ul and each in an li.
+            // Company class names are built the same way as names: fn and url prefixes go on a
+            // copy. With List set, the companies are wrapped in a ul and each in an li.
             if (collection.List)
                 writer.RenderBeginTag(HtmlTextWriterTag.Ul);
             foreach (Company c in collection.Companies)
             {
+                var className = c.ClassName;
                 if (collection.List)
                     writer.RenderBeginTag(HtmlTextWriterTag.Li);
                 writer.WriteLine();
@@ -190,17 +191,17 @@ namespace Microformats.Controls
                 {
                     writer.RenderBeginTag(c.HtmlTag);
                     if (c.PreferredName)
-                        c.ClassName = string.Format("fn {0}", c.ClassName);
-                    c.ClassName = string.Format("url {0}", c.ClassName);
-                    writer.AddAttribute(HtmlTextWriterAttribute.Class, c.ClassName);
+                        className = string.Format("fn {0}", className);
+                    className = string.Format("url {0}", className);
+                    writer.AddAttribute(HtmlTextWriterAttribute.Class, className);
                     writer.AddAttribute(HtmlTextWriterAttribute.Href, c.Url);
                     writer.RenderBeginTag(HtmlTextWriterTag.A);
                 }
                 else
                 {
                     if (c.PreferredName)
-                        c.ClassName = string.Format("fn {0}", c.ClassName);
-                    writer.AddAttribute(HtmlTextWriterAttribute.Class, c.ClassName);
+                        className = string.Format("fn {0}", className);
+                    writer.AddAttribute(HtmlTextWriterAttribute.Class, className);
                     writer.RenderBeginTag(c.HtmlTag);    
                 }
                 
