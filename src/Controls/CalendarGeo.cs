@@ -35,13 +35,11 @@ namespace Microformats.Controls
             {
                 if (coordinate is Latitude)
                 {
-                    var latitude = coordinate as Latitude;
-                    latitude.Render(ref writer);
+                    coordinate.Render(ref writer);
                 }
                 else if (coordinate is Longitude)
                 {
-                    var longitude = coordinate as Longitude;
-                    longitude.Render(ref writer);
+                    coordinate.Render(ref writer);
                 }
             }
             writer.RenderEndTag();

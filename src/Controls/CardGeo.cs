@@ -46,13 +46,11 @@ namespace Microformats.Controls
             {
                 if (c is Latitude)
                 {
-                    Latitude lat = c as Latitude;
-                    lat.Render(ref writer);
+                    c.Render(ref writer);
                 }
                 else if (c is Longitude)
                 {
-                    Longitude lon = c as Longitude;
-                    lon.Render(ref writer);
+                    c.Render(ref writer);
                 }
             }
             writer.RenderEndTag();
