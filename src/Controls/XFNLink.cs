@@ -115,8 +115,8 @@ namespace Microformats.Controls {
             // Romantic entries work the same way, one token per item.
             if (this.XFN.RomanticCollection != null &&
                 this.XFN.RomanticCollection.Count() > 0) {
-                foreach (var roman in this.XFN.RomanticCollection) {
-                    switch (roman.Romantic) {
+                foreach (var romantic in this.XFN.RomanticCollection) {
+                    switch (romantic.Romantic) {
                         case Romantic.Muse:
                             attributes.Add("muse");
                             break;

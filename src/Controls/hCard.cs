@@ -268,12 +268,12 @@ namespace Microformats.Controls
             {
                 writer.WriteLine();
                 // A null ClassName gives " pref" when Preferred is set.
-                string markup = t.ClassName;
+                string className = t.ClassName;
                 if (t.Preferred)
                 {
-                    markup = string.Format("{0} pref", markup);
+                    className = string.Format("{0} pref", className);
                 }
-                writer.AddAttribute(HtmlTextWriterAttribute.Class, markup);
+                writer.AddAttribute(HtmlTextWriterAttribute.Class, className);
                 // The wrapper opens before the subtype branch, so the type and value spans nest
                 // inside it.
                 writer.RenderBeginTag(t.HtmlTag);
