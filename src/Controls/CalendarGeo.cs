@@ -33,11 +33,7 @@ namespace Microformats.Controls
             // Only Latitude and Longitude entries render; any other Coordinate subtype is skipped.
             foreach (var coordinate in Coordinates)
             {
-                if (coordinate is Latitude)
-                {
-                    coordinate.Render(ref writer);
-                }
-                else if (coordinate is Longitude)
+                if (coordinate is Latitude || coordinate is Longitude)
                 {
                     coordinate.Render(ref writer);
                 }

@@ -44,11 +44,7 @@ namespace Microformats.Controls
             // Coordinates render in list order, so put latitude first for the usual reading order.
             foreach (Coordinate c in Coordinates)
             {
-                if (c is Latitude)
-                {
-                    c.Render(ref writer);
-                }
-                else if (c is Longitude)
+                if (c is Latitude || c is Longitude)
                 {
                     c.Render(ref writer);
                 }
