@@ -38,9 +38,16 @@ namespace Microformats.Controls
 
         /// <summary>
         /// The countries known to the framework's culture data, from lowercase ISO code to English
-        /// name.
+        /// name. Built once, as Address looks them up on every render.
         /// </summary>
         public static Dictionary<string, string> GetCountries()
+        {
+            return Countries;
+        }
+
+        private static readonly Dictionary<string, string> Countries = BuildCountries();
+
+        private static Dictionary<string, string> BuildCountries()
         {
             var countries = new Dictionary<string, string>();
             foreach (var culture in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
